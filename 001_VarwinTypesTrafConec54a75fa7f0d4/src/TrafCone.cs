@@ -21,6 +21,9 @@ namespace Varwin.Types.TrafCone_c54a75fa7f0d4a358c9772c787a2c0d5
 
     public partial class TrafConeWrapper : Wrapper
     {
+        private readonly VarwinObjectDescriptor VarwinObjectDescriptor;
+        private readonly TrafCone TrafCone_0;
+
         public TrafConeWrapper(GameObject gameObject) : base(gameObject)
         {
             // Null if the object has no VarwinObjectDescriptor, making the next line throw.

@@ -42,6 +42,9 @@ namespace Varwin.Types.CarWhelless_4f918b13f9d749aead131d0491925e31
     /// </summary>
     public class CarWhellessWrapper : Wrapper
     {
+        private readonly VarwinObjectDescriptor VarwinObjectDescriptor;
+        private readonly CarWhelless CarWhelless_0;
+
         public CarWhellessWrapper(GameObject gameObject) : base(gameObject)
         {
             // Null if the wrapped GameObject has no VarwinObjectDescriptor, and the next line then

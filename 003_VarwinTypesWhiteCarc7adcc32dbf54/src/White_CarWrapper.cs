@@ -12,6 +12,9 @@ namespace  Varwin.Types.White_Car_c7adcc32dbf54d468cb7c14869ef4e77
 {
     public partial class White_CarWrapper : Wrapper
     {
+        private readonly VarwinObjectDescriptor VarwinObjectDescriptor;
+        private readonly White_Car White_Car_0;
+
         /// <summary>
         /// Expects a VarwinObjectDescriptor on the given object; without one the descriptor stays
         /// null and the lookup below throws.

@@ -21,6 +21,9 @@ namespace Varwin.Types.Wheel_e49a7fa6eb214b41accf0e191c3ff857
 {
     public partial class WheelWrapper : Wrapper
     {
+        private readonly VarwinObjectDescriptor VarwinObjectDescriptor;
+        private readonly Wheel Wheel_0;
+
         public WheelWrapper(GameObject gameObject) : base(gameObject)
         {
             // Returns null when the root object has no descriptor, and the next line would then
