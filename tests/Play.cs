@@ -20,6 +20,15 @@ namespace Tests
             }
         }
 
+        // The scene that the logic asks the host to load while the actions run; null when none.
+        public static string SceneLoadedBy(params string[] actions)
+        {
+            string loaded = null;
+            Host.SceneLoadRequested = sceneId => loaded = sceneId;
+            Do(actions);
+            return loaded;
+        }
+
         public static GameObject Object(int id) => Host.Scene[id].GetGameObject();
 
         public static bool Shown(int id) => Object(id).activeSelf;

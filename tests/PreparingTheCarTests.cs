@@ -81,30 +81,23 @@ namespace Tests
         [Fact]
         public void UsingTheFinishedCar_LoadsTheNextScene()
         {
-            string loaded = null;
-            Host.SceneLoadRequested = sceneId => loaded = sceneId;
             Host.Scene[35].Activate();
 
-            Do("use 35", "wait 0.1");
-
-            Assert.Equal("445d5c62-7cbb-441d-97b2-14a517a8582e", loaded);
+            Assert.Equal("445d5c62-7cbb-441d-97b2-14a517a8582e", SceneLoadedBy("use 35", "wait 0.1"));
         }
 
         [Fact]
         public void MistakesChangeNothing()
         {
-            string loaded = null;
-            Host.SceneLoadRequested = sceneId => loaded = sceneId;
             var panel = Panel(54).Text;
             var canister = Object(34).position;
 
-            Do("enter 34 44", "enter 14 49", "enter 10 49", "use 35", "wait 8");
+            Assert.Null(SceneLoadedBy("enter 34 44", "enter 14 49", "enter 10 49", "use 35", "wait 8"));
 
             Assert.True(Shown(44));
             Assert.True(Shown(49));
             Assert.Equal(canister, Object(34).position);
             Assert.Equal(panel, Panel(54).Text);
-            Assert.Null(loaded);
         }
     }
 }

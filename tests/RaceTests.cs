@@ -153,25 +153,17 @@ namespace Tests
         [Fact]
         public void UsingTheMessagePanelOnceUsable_LoadsTheFirstScene()
         {
-            string loaded = null;
-            Host.SceneLoadRequested = sceneId => loaded = sceneId;
             Host.Scene[11].GetBehaviour<InteractionBehaviour>().UsingSetter = InteractionBehaviour.Using.Enabled;
 
-            Do("use 11", "wait 0.1");
-
-            Assert.Equal("1fdff3bd-2f98-48ed-baae-4f665becba96", loaded);
+            Assert.Equal("1fdff3bd-2f98-48ed-baae-4f665becba96", SceneLoadedBy("use 11", "wait 0.1"));
         }
 
         [Fact]
         public void MistakesChangeNothing()
         {
-            string loaded = null;
-            Host.SceneLoadRequested = sceneId => loaded = sceneId;
-
-            Do("enter 7 13", "use 11");
+            Assert.Null(SceneLoadedBy("enter 7 13", "use 11"));
             Assert.Equal("", Panel(9).Text);
             Assert.True(Shown(11));
-            Assert.Null(loaded);
 
             Do("enter 6 13", "enter 6 16", "enter 6 19", "hit 6 7", "hit 7 6");
             Assert.True(Shown(15));
