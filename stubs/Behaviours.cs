@@ -1,5 +1,5 @@
-// Stand-in for the platform's behaviours (Varwin.Core.Behaviours.ConstructorLib) that the logic reaches
-// through Wrapper.GetBehaviour: interaction, physics, motion and rotation of one object.
+// Stand-in for the platform's behaviours that the logic reaches through Wrapper.GetBehaviour:
+// interaction, physics, motion and rotation of one object.
 using System;
 using System.Collections;
 using UnityEngine;

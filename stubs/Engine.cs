@@ -1,5 +1,5 @@
-// Stand-in for the engine (UnityEngine): game objects with their components, routines run frame by
-// frame on the host's clock, and the vector and colour values that the scripts pass around.
+// Stand-in for the engine: game objects with their components, routines run frame by frame on the
+// host's clock, and the vector and colour values that the scripts pass around.
 // Host keeps the stand-in's own state, one per process: the clock, the running routines and the scene.
 using System;
 using System.Collections;

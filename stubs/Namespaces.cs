@@ -1,5 +1,5 @@
 // Stand-in for the engine's and the VR platform's namespaces that the scripts import and never use:
-// they only need to exist. Varwin.WWW holds the CoroutineHandler that CarWhelless.cs aliases.
+// they only need to exist. One of them holds the CoroutineHandler that CarWhelless.cs aliases.
 namespace UnityEngine.AI { }
 namespace UnityEngine.Events { }
 namespace UnityEngine.EventSystems { }

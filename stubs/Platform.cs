@@ -1,6 +1,6 @@
 // Stand-in for the VR platform's scene runtime: the wrappers through which the logic sees objects,
 // the scene's collection, the scene logic base, logic variables, event hooks, scene loading,
-// clones and collisions. The host (the example, the tests) drives it through UnityEngine.Host.
+// clones and collisions. The host (the example, the tests) drives it through Host.
 using System;
 using System.Collections;
 using System.Collections.Generic;
