@@ -165,7 +165,7 @@ namespace Tests
             Assert.Equal("", Panel(9).Text);
             Assert.True(Shown(11));
 
-            Do("enter 6 13", "enter 6 16", "enter 6 19", "hit 6 7", "hit 7 6");
+            Do("enter 6 13", "enter 6 16", "enter 6 19", "hit 6 7", "hit 7 6", "hit 70 71");
             Assert.True(Shown(15));
             Assert.False(Shown(18));
             Assert.Equal(Object(58).position, Object(52).position);

@@ -193,9 +193,9 @@ namespace Varwin
       IBlocklyLogger __logger = BlocklyLogger.EnterScope("}]E=V{N*8zz6%#6N=!:P");
       __logger.Log("}B{c$va;Ll@8Khc8;hVn");
       __logger.Log("0nO;!*91jjM/jy^x%E;a");
-      // Only clones of cone 7 trigger the freeze, never the template itself. The clone is
-      // destroyed at the end, so the same cone cannot freeze the player twice.
-      if (VCompare.NotEmpty(CloneManager.IsCloneOfObject(first, (Wrapper)Collection.Get(7))))
+      // Only clones of cone 7 hit by vehicle 6 trigger the freeze, never the template itself. The
+      // clone is destroyed at the end, so the same cone cannot freeze the player twice.
+      if (VCompare.NotEmpty(VCompare.NotEmpty(CloneManager.IsCloneOfObject(first, (Wrapper)Collection.Get(7))) && VCompare.NotEmpty(VCompare.Equals(second, (Wrapper)Collection.Get(6)))))
       {
         __logger.Log("7=i;sQSqBtFJ-%0Kt.S/");
         ((dynamic)Collection.Get(11)).SetTextBlockly("");
