@@ -12,10 +12,7 @@ using Varwin.PublicPartial;
 using Varwin.WWW;
 using Varwin.UI;
 using Varwin.Data.ServerData;
-using Varwin.Models.Data;
 using Varwin.Models.ServerModels;
-using Varwin.PlatformAdapter;
-using Varwin.Public;
 using Varwin.PlatformAdapter;
 using Object = UnityEngine.Object;
 

@@ -14,7 +14,6 @@ using Varwin.Data.ServerData;
 using Varwin.Models.Data;
 using Varwin.Models.ServerModels;
 using Varwin.PlatformAdapter;
-using Varwin.Public;
 using Varwin.UserScripts;
 
 namespace Varwin.Types.Wheel_e49a7fa6eb214b41accf0e191c3ff857
