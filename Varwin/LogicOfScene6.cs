@@ -118,10 +118,10 @@ zoneTarget.GetBehaviour<PhysicsBehaviour>().KinematicSetter = PhysicsBehaviour.K
 logger.Log("GC6d%CCd|Y5dWBZ}hg.r");
 // Teleport and rotate together snap the target to the position and orientation of the sender,
 // which is then hidden so only the fitted object remains visible.
-zoneTarget.GetBehaviour<MotionBehaviour>().TeleportTo(((Wrapper)sender));
+zoneTarget.GetBehaviour<MotionBehaviour>().TeleportTo(sender);
 
 logger.Log("~wb83K~]{._yP9i3NSjC");
-zoneTarget.GetBehaviour<RotateBehaviour>().RotateAsObject(((Wrapper)sender));
+zoneTarget.GetBehaviour<RotateBehaviour>().RotateAsObject(sender);
 
 logger.Log("vOM79#-e/g|9+bU[@3K7");
 sender.Deactivate();
@@ -265,7 +265,7 @@ BlocklyLogger.ExitScope(logger);
 LogicUtils.AddEventHandler(this, Collection.Get("Varwin.Types.CustomZone_610793b3a89e405daa2ecf1527337d5a.CustomZoneWrapper"), "Zone_0_ObjectEntered", "Zone_0_ObjectEnteredHandler1");
 
 logger.Log("!p21H|O]~`.UpkqPI4@A");
-LogicUtils.AddEventHandler(this, ((InteractionBehaviour)Collection.Get(35).GetBehaviour<InteractionBehaviour>()), "OnObjectUsed", "OnObjectUsedHandler1");
+LogicUtils.AddEventHandler(this, Collection.Get(35).GetBehaviour<InteractionBehaviour>(), "OnObjectUsed", "OnObjectUsedHandler1");
 
             BlocklyLogger.ExitScope(logger);
         }

@@ -91,10 +91,10 @@ namespace Varwin
           // nest.
           Taimer.Value = VMath.Sum(Taimer.Value, -1);
           __logger.Log("K67cBIADt*V9QHekgyrC");
-          ((dynamic)Collection.Get(9)).SetTextBlockly(VString.ConvertToString(Taimer.Value));
+          Collection.Get(9).SetTextBlockly(VString.ConvertToString(Taimer.Value));
           __logger.Log("Zo3KbB1Kf/HV$ips(dkx");
           // Realtime waiting keeps the countdown going even when the time scale is changed.
-          yield return new WaitForSecondsRealtime((float)DynamicCast.ConvertToFloat(1));
+          yield return new WaitForSecondsRealtime(DynamicCast.ConvertToFloat(1));
         }
         __logger.Log("7+=`DlZmIWeY1Oc#[v1a");
         // The loop exits either on the timeout or through the three-lap break. Only the timeout
@@ -114,7 +114,7 @@ namespace Varwin
           __logger.Log("#/RM#0lcJ^/{FqAI]u(3");
           Collection.Get(11).Activate();
           __logger.Log(";hr%%i|A8u;wy88?/85B");
-          ((dynamic)Collection.Get(11)).SetTextBlockly("Время закончилось! Вернитесь на стартовую позицию, чтобы начать заново");
+          Collection.Get(11).SetTextBlockly("Время закончилось! Вернитесь на стартовую позицию, чтобы начать заново");
           __logger.Log("C#G{/i`[d@T9pcomDkKq");
           // Every plane of this type is deactivated, so none of the half-lap zones stay armed
           // after a timeout.
@@ -198,27 +198,27 @@ namespace Varwin
       if (VCompare.NotEmpty(VCompare.NotEmpty(CloneManager.IsCloneOfObject(first, (Wrapper)Collection.Get(7))) && VCompare.NotEmpty(VCompare.Equals(second, (Wrapper)Collection.Get(6)))))
       {
         __logger.Log("7=i;sQSqBtFJ-%0Kt.S/");
-        ((dynamic)Collection.Get(11)).SetTextBlockly("");
+        Collection.Get(11).SetTextBlockly("");
         __logger.Log("j:7xCL-dBwQ2o]|=xl|Q");
-        ((dynamic)Collection.Get(11)).PanelColor = new Color(0.59f, 0.22f, 0.22f, 0.6f);
+        Collection.Get(11).PanelColor = new Color(0.59f, 0.22f, 0.22f, 0.6f);
         __logger.Log("(=F%?7VwWV@_Mpj:[9WI");
         Collection.Get(11).Activate();
         __logger.Log("?(PFYB~T+%)p?ScZ*Y]p");
-        ((dynamic)Collection.Get(2)).IsTeleportationAllowed = DynamicValueDictionary.Get("Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player.AllowedStates.Prohibited");
+        Collection.Get(2).IsTeleportationAllowed = DynamicValueDictionary.Get("Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player.AllowedStates.Prohibited");
         __logger.Log("CwiOh2qB!FHo=L/b6*h[");
-        ((dynamic)Collection.Get(2)).IsWasdMovementAllowed = DynamicValueDictionary.Get("Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player.AllowedStates.Prohibited");
+        Collection.Get(2).IsWasdMovementAllowed = DynamicValueDictionary.Get("Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player.AllowedStates.Prohibited");
         __logger.Log(",U,!;]ghH=XbnfGh/ZdU");
         // The player stays frozen for 3 real seconds. A second cone hit during this time starts
         // its own coroutine, and whichever finishes first restores movement.
-        yield return new WaitForSecondsRealtime((float)DynamicCast.ConvertToFloat(3));
+        yield return new WaitForSecondsRealtime(DynamicCast.ConvertToFloat(3));
         __logger.Log("(C3h24QBFebCLfCg11n$");
         Collection.Get(11).Deactivate();
         __logger.Log("9fi(2tzzL`~m;c*9FMUo");
-        ((dynamic)Collection.Get(11)).PanelColor = new Color(0.23f, 0.22f, 0.22f, 0.2f);
+        Collection.Get(11).PanelColor = new Color(0.23f, 0.22f, 0.22f, 0.2f);
         __logger.Log("}+SN2MdB39-6GBMib@0E");
-        ((dynamic)Collection.Get(2)).IsTeleportationAllowed = DynamicValueDictionary.Get("Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player.AllowedStates.Allowed");
+        Collection.Get(2).IsTeleportationAllowed = DynamicValueDictionary.Get("Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player.AllowedStates.Allowed");
         __logger.Log("E~psNxb_?!C11pWst.yI");
-        ((dynamic)Collection.Get(2)).IsWasdMovementAllowed = DynamicValueDictionary.Get("Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player.AllowedStates.Allowed");
+        Collection.Get(2).IsWasdMovementAllowed = DynamicValueDictionary.Get("Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player.AllowedStates.Allowed");
         __logger.Log("[y2Qms0[zn,z0F(jDC_+");
         CloneManager.Destroy(first);
       }
@@ -328,9 +328,9 @@ namespace Varwin
         if (VCompare.NotEmpty(VCompare.Equals(Krugi.Value, 3)))
         {
           __logger.Log("4$lh50/[|-(!Q)~KELRF");
-          ((dynamic)Collection.Get(11)).SetTextBlockly("Вы прошли! Можете нажать на это сообщение, чтобы вернуться на первую сцену");
+          Collection.Get(11).SetTextBlockly("Вы прошли! Можете нажать на это сообщение, чтобы вернуться на первую сцену");
           __logger.Log("X6Y5pPX)5ObNW_}nWCA8");
-          ((dynamic)Collection.Get(11).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.InteractionBehaviour>()).UsingSetter = Varwin.Core.Behaviours.ConstructorLib.InteractionBehaviour.Using.Enabled;
+          Collection.Get(11).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.InteractionBehaviour>().UsingSetter = Varwin.Core.Behaviours.ConstructorLib.InteractionBehaviour.Using.Enabled;
           __logger.Log("bPlOyQT:W7?ovdQ@P5[Q");
           Collection.Get(11).Activate();
           __logger.Log("*=I#JxYF22S=,-8X=_}w");
@@ -421,7 +421,7 @@ namespace Varwin
     {
       IBlocklyLogger __logger = BlocklyLogger.EnterScope(";}k1EfmxB1Dm9Mq0+t]H");
       __logger.Log("./@9kA1dQiOi(q30?I:.");
-      ((dynamic)Collection.Get(2)).GravitySetter = DynamicValueDictionary.Get("Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player.Gravity.GravityOff");
+      Collection.Get(2).GravitySetter = DynamicValueDictionary.Get("Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player.Gravity.GravityOff");
       BlocklyLogger.ExitScope(__logger);
       yield return null;
     }
@@ -442,7 +442,7 @@ namespace Varwin
       __logger.Log("TB(DMX@~lO+X#xM=/@iE");
       Prokhozhdenie_polukruga.Value = false;
       __logger.Log("cc#2b_8LN4zIU~D%7mF8");
-      ((dynamic)Collection.Get(11)).SetTextBlockly("Вам нужно пройти испытание на время, проехав по всем контрольным точкам (монеты и зоны на полу), не задев конусы");
+      Collection.Get(11).SetTextBlockly("Вам нужно пройти испытание на время, проехав по всем контрольным точкам (монеты и зоны на полу), не задев конусы");
       BlocklyLogger.ExitScope(__logger);
       yield return null;
     }
@@ -458,7 +458,7 @@ namespace Varwin
     {
       IBlocklyLogger __logger = BlocklyLogger.EnterScope("P{,/G4Iw1CXS#s^E{ui5");
       __logger.Log("(kKe(BVV0-1l52RpDh0P");
-      ((dynamic)Collection.Get(2)).CursorIsVisible = DynamicValueDictionary.Get("Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player.SwitchStateTypes.Disabled");
+      Collection.Get(2).CursorIsVisible = DynamicValueDictionary.Get("Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player.SwitchStateTypes.Disabled");
       BlocklyLogger.ExitScope(__logger);
       yield return null;
     }
@@ -467,7 +467,7 @@ namespace Varwin
     {
       IBlocklyLogger __logger = BlocklyLogger.EnterScope("pTg{oh~yiwrv{lb3BY4r");
       __logger.Log("H`+Frg+4bbFz]bBhgj!]");
-      ((dynamic)Collection.Get(2)).CursorIsVisible = DynamicValueDictionary.Get("Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player.SwitchStateTypes.Disabled");
+      Collection.Get(2).CursorIsVisible = DynamicValueDictionary.Get("Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player.SwitchStateTypes.Disabled");
       BlocklyLogger.ExitScope(__logger);
       yield return null;
     }

@@ -31,7 +31,7 @@ namespace Varwin.Types.Wheel_e49a7fa6eb214b41accf0e191c3ff857
             // GetComponentInChildren with true also searches inactive children, so the wheel is
             // found even when its object starts disabled. The cast throws if the first
             // VarwinObject found is not a Wheel; if none exists, Wheel_0 is null.
-            Wheel_0 = (Wheel)((Component)VarwinObjectDescriptor).GetComponentInChildren<VarwinObject>(true);
+            Wheel_0 = (Wheel)VarwinObjectDescriptor.GetComponentInChildren<VarwinObject>(true);
         }
     }
 }
