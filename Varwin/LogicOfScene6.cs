@@ -61,10 +61,10 @@ logger.Log("q--|JMOZbxWwY?(HK[$o");
 Tekst_interfeisa.Value = VString.Concat("Установите колёса и заправьте машину", Environment.NewLine, "Осталось:", Environment.NewLine);
 
 logger.Log("y%]ry6wOM]pynXIAz7iC");
-foreach (var x in Spisok_obektov.Value)
+foreach (var item in Spisok_obektov.Value)
 {
 logger.Log("vjxH4;wpNN+#=%3vY@3/");
-Tekst_interfeisa.Value = VString.Concat(Tekst_interfeisa.Value, VString.Concat("- ", x.GetName(), Environment.NewLine));
+Tekst_interfeisa.Value = VString.Concat(Tekst_interfeisa.Value, VString.Concat("- ", item.GetName(), Environment.NewLine));
 
 }
 }
@@ -253,7 +253,7 @@ BlocklyLogger.ExitScope(logger);
             Spisok_obektov.ValueChanged += OnValueChanged__Spisok_obektov;
             Tekst_interfeisa.ValueChanged += OnValueChanged__Tekst_interfeisa;
             base.StartCoroutine(__glb_init__());
-            base.StartCoroutine(__glb_assets__load__());
+            base.StartCoroutine(__glb_panel__visibility__());
             base.StartCoroutine(__glb_vars__init__());
         }
         
@@ -284,7 +284,7 @@ BlocklyLogger.ExitScope(logger);
 yield return null;
 }
 
-private IEnumerator __glb_assets__load__()
+private IEnumerator __glb_panel__visibility__()
 {
 IBlocklyLogger logger = BlocklyLogger.EnterScope("D](jE^4ohf}~CU2$)xTH");
 

@@ -53,10 +53,10 @@ namespace Varwin
     {
       IBlocklyLogger __logger = BlocklyLogger.EnterScope("XD(XLdx6FJZLI_8P@4U[");
       __logger.Log("@bEIv~GDR5]2C%A5o7uV");
-      foreach (var i in Spisok_konusov)
+      foreach (var place in Spisok_konusov)
       {
         __logger.Log("~x~.VRWorwWlhGK!;hiB");
-        Konus.Value = CloneManager.CloneAtObjectPosition((Wrapper)Collection.Get(7), i);
+        Konus.Value = CloneManager.CloneAtObjectPosition((Wrapper)Collection.Get(7), place);
       }
       __logger.Log(")4^YLorr*?h0?4]wP!`Y");
       Spisok_klonov.Value = CloneManager.GetClones((Wrapper)Collection.Get(7));
@@ -118,10 +118,10 @@ namespace Varwin
           __logger.Log("C#G{/i`[d@T9pcomDkKq");
           // Every plane of this type is deactivated, so none of the half-lap zones stay armed
           // after a timeout.
-          foreach (var j in Collection.Get("Varwin.Types.VPlane_bc3cb0a96b5746b3be4dccd02b50b2bb.VPlaneWrapper"))
+          foreach (var plane in Collection.Get("Varwin.Types.VPlane_bc3cb0a96b5746b3be4dccd02b50b2bb.VPlaneWrapper"))
           {
             __logger.Log("7[V2=-AmHT8$Hb:2f6D)");
-            j.Deactivate();
+            plane.Deactivate();
           }
           __logger.Log("+wXu[@b%kqAikO8)oX#=");
           Collection.Get(12).Activate();
