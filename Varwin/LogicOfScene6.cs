@@ -99,8 +99,8 @@ private IEnumerator Zone_0_ObjectEnteredHandler1(Wrapper zoneTarget, Wrapper sen
 IBlocklyLogger logger = BlocklyLogger.EnterScope(",u%rDhF1ODu6CH:W3zM}");
 
 logger.Log("c2/wQspjGB^*L]YC{Il,");
-// Only a wheel target not already at index 0 of the children of object 53 qualifies; a sender at
-// index 0 of that list, or one not found in it, falls through to the refuelling branch check.
+// Only a target whose name holds "Колесо", in one of the zones under object 53, qualifies (both lookups
+// are one-based, 0 meaning not found); anything else falls through to the refuelling branch check.
 if (VCompare.NotEmpty(VCompare.NotEmpty(VCompare.NotEquals(VString.IndexOf(zoneTarget.GetName(), "Колесо"), 0)) && VCompare.NotEmpty(VCompare.NotEquals(VList.GetItemIndexOf(Collection.GetChildren(Collection.Get(53)), sender), 0))))
 
 {
